@@ -810,10 +810,10 @@ public class CubeConstants {
     /// strings in getInsertMoves, and they are separated by single spaces because cornerSwap splits
     /// on a space.
     /// </summary>
-    public static string[] cornerSetup = new string[]{"", "", "R Dprime", "", "", "", "F Rprime", "", "F", "", "", "F2", "", "", "", "D2", "", "D2 R", "Fprime D", "", "F2 D", "", "", "", "D", "", "F D", "Rprime", "", "R2", "", "", "", "", "", "R", "Rprime F", "", "", "", "", "", "Dprime", "", "B Dprime", "Fprime", "", "Dprime Fprime", "", "", "", "D Fprime", "", "D2 Fprime"};
+    public static string[] cornerSetup = new string[]{"", "", "R Dprime", "", "", "", "F Rprime", "", "F", "", "", "F2", "", "", "", "D2", "", "D2 R", "Fprime D", "", "F2 D", "", "", "", "D", "", "F D", "Rprime", "", "R2", "", "", "", "", "", "R", "Rprime F", "", "", "", "", "", "Dprime", "", "Dprime R", "Fprime", "", "Dprime Fprime", "", "", "", "D Fprime", "", "D2 Fprime"};
     /// <summary>
     /// One entry per sticker index, in the same format as cornerSetup. An empty string means no
     /// setup is listed for that sticker.
     /// </summary>
-    public static string[] edgeSetup = new string[]{"", "", "", "L Uprime Lprime U", "", "Rprime U R Uprime", "", "", "", "", "B Lprime Bprime", "", "L B Lprime Bprime", "", "B L2 Bprime", "", "B L Bprime", "", "", "", "", "Uprime Lprime U", "", "U R Uprime", "", "", "", "", "Bprime R B", "", "Bprime R2 B", "", "Rprime Bprime R B", "", "Bprime Rprime B", "", "", "U Bprime R Uprime B", "", "U Rprime Uprime", "", "Uprime L U", "", "", "", "", "", "", "Uprime L2 U", "", "U R2 Uprime", "", "", ""};
+    public static string[] edgeSetup = new string[]{"", "", "", "L Uprime Lprime U", "", "Rprime U R Uprime", "", "U2", "", "", "B Lprime Bprime", "", "L B Lprime Bprime", "", "B L2 Bprime", "", "B L Bprime", "", "", "Uprime Bprime R Uprime B", "", "Uprime Lprime U", "", "U R Uprime", "", "", "", "", "Bprime R B", "", "Bprime R2 B", "", "Rprime Bprime R B", "", "Bprime Rprime B", "", "", "U Bprime R Uprime B", "", "U Rprime Uprime", "", "Uprime L U", "", "B U Rprime Uprime", "", "", "", "", "Uprime L2 U", "", "U R2 Uprime", "", "B2", ""};
 }

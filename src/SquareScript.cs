@@ -85,6 +85,7 @@ public class SquareScript : MonoBehaviour
         cpindex = 0;
         done = false;
         solution = null;
+        Score.done = false;
         count = 0;
     }
 
