@@ -64,7 +64,6 @@ public class Scene
     {
         string[] words = line.Trim().Split(' ', 3);
         string changed = "";
-        Input.keyDown = null;
         if (words[0] == "click" && words.Length > 1)
         {
             if (words[1] == "instructions") instructionButton.SendMessage("OnMouseDown");

@@ -8,7 +8,7 @@ public class Cube
     /// <summary>
     /// Centre colour of each face in solver order; SquareScript fixes the centres to these.
     /// </summary>
-    public static string[] centers = new string[]{"Blue", "Orange", "White", "Red", "Yellow", "Green"};
+    private static string[] centers = new string[]{"Blue", "Orange", "White", "Red", "Yellow", "Green"};
 
     public Cube(string[] squares){
         this.squares = squares;

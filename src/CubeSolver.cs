@@ -23,7 +23,7 @@ public class CubeSolver
     /// <summary>
     /// Swaps the buffer's stickers 46 and 25 with 1 and 37; edgeSetup brings a sticker to 1 first.
     /// </summary>
-    public static string edgeSwap = "F2 Uprime R U Rprime Uprime Rprime F R2 Uprime Rprime Uprime R U Rprime Fprime U F2";
+    private static string edgeSwap = "F2 Uprime R U Rprime Uprime Rprime F R2 Uprime Rprime Uprime R U Rprime Fprime U F2";
 
     public CubeSolver(Cube cube){
         this.cube = cube;
