@@ -212,8 +212,8 @@ public class SquareScript : MonoBehaviour
                               19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 
                               53, 52, 51, 50, 49, 48, 47, 46, 45, 36, 37, 38, 39, 40, 41, 42, 43, 44};
         string[] newCube = new string[54];
-        for(int I = 0; I < 54; I += 1){
-            newCube[I] = cubePieces[correctOrder[I]];
+        for(int j = 0; j < newCube.Length; j += 1){
+            newCube[j] = cubePieces[correctOrder[j]];
         }
         cubePieces = newCube;
         Debug.Log("THIS IS THE CUBE: "+string.Join(" ", cubePieces));
