@@ -21,16 +21,11 @@ public class HashMap
     }
 
     public void put(string[] key, int val){
-        char k1 = key[0][0];
-        char k2 = key[1][0];
-        int c1 = k1.GetHashCode();
-        int c2 = k2.GetHashCode();
         // Only the first character of the first two or three strings is hashed; keys need at least
         // two non-empty strings.
-        int hash = c1 + 2*c2;
+        int hash = key[0][0].GetHashCode() + 2*key[1][0].GetHashCode();
         if(key.Length > 2){
-            char k3 = key[2][0];
-            hash += k3.GetHashCode();
+            hash += key[2][0].GetHashCode();
         }
         // % can be negative for a negative sum, so Abs keeps the index inside the table.
         hash = Mathf.Abs(hash%data.Length);
@@ -41,14 +36,9 @@ public class HashMap
 
     public int Get(string[] key){
         Debug.Log(string.Join(" ", key));
-        char k1 = key[0][0];
-        char k2 = key[1][0];
-        int c1 = k1.GetHashCode();
-        int c2 = k2.GetHashCode();
-        int hash = c1 + 2*c2;
+        int hash = key[0][0].GetHashCode() + 2*key[1][0].GetHashCode();
         if(key.Length > 2){
-            char k3 = key[2][0];
-            hash += k3.GetHashCode();
+            hash += key[2][0].GetHashCode();
         }
         hash = Mathf.Abs(hash%data.Length);
         // The key must already have been put; probing stops only on an equal key.
