@@ -28,8 +28,8 @@ public class Cube
     public void move(string moves){
         foreach(string m in moves.Split(" ", System.StringSplitOptions.RemoveEmptyEntries)){
             int[] table = (int[])typeof(CubeConstants).GetField(m).GetValue(null);
-            string[] newSquares = new string[54];
-            for(int i = 0; i < 54; i += 1){
+            string[] newSquares = new string[squares.Length];
+            for(int i = 0; i < squares.Length; i += 1){
                 newSquares[table[i]] = squares[i];
             }
             squares = newSquares;

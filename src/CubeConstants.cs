@@ -746,7 +746,7 @@ public class CubeConstants {
 
     /// Needed for implementing this method to allow a corner to swap: https://ruwix.com/the-rubiks-cube/advanced-cube-solving-techniques/#corner-permutation
     public static string cornerSwap(int index){
-        Debug.Log("HERE IS A BAD INDEX: " + index.ToString());
+        Debug.Log("HERE IS A BAD INDEX: " + index);
         // cornerSetup is indexed by sticker index (0 to 53). An index outside the array throws. An
         // empty entry means the corner needs no setup moves.
         string ret = cornerSetup[index];

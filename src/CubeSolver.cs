@@ -34,7 +34,7 @@ public class CubeSolver
     /// </summary>
     public void solve(){
         int[] all = new int[54];
-        for(int i = 0; i < 54; i += 1){
+        for(int i = 0; i < all.Length; i += 1){
             all[i] = i;
         }
         if(cube.isSolved(all)){
